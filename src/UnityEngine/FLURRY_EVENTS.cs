@@ -1,0 +1,42 @@
+namespace UnityEngine {
+	
+	/// <summary>
+	/// Tags for analytics events. NONE is 0 and is the default value of the enum.
+	/// </summary>
+	public enum FLURRY_EVENTS {
+		NONE,
+		MAINMENU,
+		YOUWIN,
+		YOULOSE,
+		
+		STORE_CHARACTER_BUY,
+		STORE_BONUS_BUY,
+		STORE_COINS_BUY_20000,
+		STORE_COINS_BUY_45000,
+		STORE_COINS_BUY_100000,
+		
+		STORE_BONUS_TAB,
+		STORE_COINS_TAB,
+		STORE_CHARACTER_TAB,
+		
+		STORYBOARD,
+		
+		MISSION_1,
+		MISSION_2,
+		MISSION_3,
+		
+		HOWTOPLAY,
+		CREDITS,
+		GAMEEXIT,
+		FINALGAMEWIN,
+		
+		GETFREECOINS,
+		GETFREECOINS_EARNED,
+		
+		BONUS_GAME_ENTER,
+		BONUS_GAME_LOSE,
+		BONUS_GAME_WIN,
+		
+		ACHIEVEMENT
+	}
+}
