@@ -107,7 +107,7 @@ public class GrenadeEnemy : MonoBehaviour {
 	float ElevationAngle(Transform target) {
 		
 		Vector3 relative_target = target.position - ball.transform.position;
-		Vector3 new_target = new Vector3 (relative_target.x, 0, relative_target.y);
+		Vector3 new_target = new Vector3 (relative_target.x, 0, relative_target.z);
 		float result = Vector3.Angle (relative_target, new_target);
 		
 		if (relative_target.y < 0) result = -result;
