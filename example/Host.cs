@@ -113,7 +113,8 @@ public static class Host
 		}
 	}
 
-	static string Playing (AudioSource source)
+	// The clip that the source is playing, or nothing
+	public static string Playing (AudioSource source)
 	{
 		return source.isPlaying ? source.clip.name : "nothing";
 	}

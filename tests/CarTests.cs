@@ -31,11 +31,7 @@ public class CarTests
 
 	static string GearLabel () => Engine.drawn.Single (d => d.background == null).text;
 
-	static string Plays (GameObject gameObject)
-	{
-		AudioSource source = gameObject.GetComponent<AudioSource> ();
-		return source.isPlaying ? source.clip.name : "nothing";
-	}
+	static string Plays (GameObject gameObject) => Host.Playing (gameObject.GetComponent<AudioSource> ());
 
 	[Fact]
 	public void RightAndLeftButtonsMoveTheCarOneLane ()
