@@ -90,8 +90,6 @@ namespace UnityEngine
 		static void Kill (Object obj)
 		{
 			obj.destroyed = true;
-			if (obj is Component component)
-				component.gameObject.components.Remove (component);
 			if (obj is GameObject gameObject) {
 				objects.Remove (gameObject);
 				gameObject.transform.parent = null;

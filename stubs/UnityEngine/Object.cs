@@ -122,8 +122,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount => children.Count;
-
 		public Transform GetChild (int index) => children[index];
 
 		public void Translate (Vector3 translation) => position += translation;
