@@ -22,8 +22,8 @@ public class HealthSalman : MonoBehaviour {
 			if(Salman.SharedInstance.salmanHealth>275.0f)
 			{
 				Salman.SharedInstance.salmanHealth = 274.0f;
-				MySound.playSound(SOUND_CLIP.HEALTH_PICKUP,this.transform,false);
 			}
+			MySound.playSound(SOUND_CLIP.HEALTH_PICKUP,this.transform,false);
 			Destroy(this.gameObject);
 			
 

@@ -99,14 +99,14 @@ public class GrenadeTests
 	}
 
 	[Theory]
-	[InlineData (205, 275, false)]
-	[InlineData (250, 274, true)]
-	public void PickupGivesSeventyUpTo274AboveTheCap (float health, float after, bool pickupSound)
+	[InlineData (205, 275)]
+	[InlineData (250, 274)]
+	public void PickupGivesSeventyUpTo274AboveTheCapWithItsSound (float health, float after)
 	{
 		hero.salmanHealth = health;
 		Host.Wait (Host.Frame);
 		Assert.Equal (after, hero.salmanHealth);
-		Assert.Equal (pickupSound, Sounds ("HEALTH_PICKUP"));
+		Assert.True (Sounds ("HEALTH_PICKUP"));
 		Assert.Null (GameObject.Find ("Health"));
 	}
 
