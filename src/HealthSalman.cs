@@ -12,9 +12,9 @@ public class HealthSalman : MonoBehaviour {
 	void Update () {
 	
 	}
-	void OnTriggerEnter(Collider collsion1)
+	void OnTriggerEnter(Collider collision)
 	{
-		if(collsion1.gameObject.name == "Hritik")
+		if(collision.gameObject.name == "Hritik")
 		{
 			Salman.SharedInstance.salmanHealth+=70.0f;
 		
