@@ -14,7 +14,7 @@ public class Enemy_CarScript : MonoBehaviour
 	
 	void Update ()
 	{
-		transform.Translate (Vector3.forward * Time.deltaTime * (float)enemySpeed);
+		transform.Translate (Vector3.forward * Time.deltaTime * enemySpeed);
 		
 		//Destroy When Car reaches Camera's position
 		if (transform.position.z < camera2d.transform.position.z)
